@@ -16,7 +16,7 @@ namespace Guncelleme
         private byte[] downloadedData;
         private bool OtomatikIndir = false;
         private clsGuncelleme GuncellemeItem;
-        private string ServiceWebUrl = "http://servis.torrano.example/ErisimKod.svc";
+        private string ServiceWebUrl = Properties.Settings.Default.ServiceWebUrl;
         private string GuncellemeDosya = string.Empty;
         private bool BlIptal = false;
         public FrmMain_Guncelleme(string _ProgramAd, bool _OtomatikIndir)

@@ -12,5 +12,14 @@ namespace Guncelleme.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://servis.torrano.example/ErisimKod.svc")]
+        public string ServiceWebUrl {
+            get {
+                return ((string)(this["ServiceWebUrl"]));
+            }
+        }
     }
 }
