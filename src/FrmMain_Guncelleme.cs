@@ -209,8 +209,8 @@ namespace Guncelleme
 
                             if (BlIptal == false)
                             {
-                                Process.Start(GuncellemeAdi);
-                                GuncellemeDosya = GuncellemeAdi;
+                                Process.Start(saveDiag1.FileName);
+                                GuncellemeDosya = saveDiag1.FileName;
                             }
                         }
                     }
