@@ -363,9 +363,22 @@ namespace Guncelleme
             }
             else
             {
-                Process.Start(GuncellemeLink.Text);
+                Pb_LinkAc(GuncellemeLink.Text);
             }
             
+        }
+
+        ////Mono, Linux'ta bağlantıyı Process.Start ile açamaz; adres xdg-open'a verilir.
+        private void Pb_LinkAc(string Link)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + Link + "\"");
+            }
+            else
+            {
+                Process.Start(Link);
+            }
         }
 
         private void label1_Click(object sender, EventArgs e)
@@ -382,7 +395,7 @@ namespace Guncelleme
             }
             else 
             {
-                Process.Start(GuncellemeItem.AciklamaUrl);
+                Pb_LinkAc(GuncellemeItem.AciklamaUrl);
             }
             
         }
