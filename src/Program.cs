@@ -29,6 +29,8 @@ namespace Guncelleme
             }
             
 
+            ////Mono'da arayüz iş parçacığının eşzamanlama bağlamı servis çağrısını zaman zaman kilitler.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FrmMain_Guncelleme(pAd, otomatikIndir));
