@@ -41,7 +41,7 @@ namespace Guncelleme
                 using (Stream responseStream = webResponse.GetResponseStream())
                 {
                     byte[] buffer = new byte[1024];
-                    int maxLength = (int)webResponse.ContentLength;
+                    int maxLength = Math.Max((int)webResponse.ContentLength, 0);
 
                    
                     progressBar1.Maximum = maxLength;
@@ -106,6 +106,7 @@ namespace Guncelleme
                     ServiceReference1.ErisimKodClient client = new ServiceReference1.ErisimKodClient(basicHttpBinding, new EndpointAddress(ServiceWebUrl));
                     GuncellemeItem = new clsGuncelleme();
                     GuncellemeItem = client.GetProgramGuncelleme(ProgramAd);
+                    client.Close();
                     if (GuncellemeItem == null)
                     {
                         Aciklama.Text = "Servis Bağlantı Hatası.!!!";
@@ -218,10 +219,11 @@ namespace Guncelleme
 
                 }
 
-                TimerSonGuncel.Enabled = true ;
+                TimerSonGuncel.Enabled = GuncellemeDosya != string.Empty;
             }
             catch (Exception error)
             {
+                 GuncellemeItem = null;
                  MessageBox.Show(error.Message.ToString(), "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
         }
@@ -383,19 +385,28 @@ namespace Guncelleme
 
         private void label1_Click(object sender, EventArgs e)
         {
-            var basicHttpBinding = new BasicHttpBinding();
-            basicHttpBinding.SendTimeout = new TimeSpan(2, 0, 0);
+            try
+            {
+                var basicHttpBinding = new BasicHttpBinding();
+                basicHttpBinding.SendTimeout = new TimeSpan(2, 0, 0);
 
-            ServiceReference1.ErisimKodClient client = new ServiceReference1.ErisimKodClient(basicHttpBinding, new EndpointAddress(ServiceWebUrl));
-            GuncellemeItem = new clsGuncelleme();
-            GuncellemeItem = client.GetProgramGuncelleme(ProgramAd);
-            if (GuncellemeItem == null)
-            {
-                Aciklama.Text = "Servis Bağlantı Hatası.!!!";
+                ServiceReference1.ErisimKodClient client = new ServiceReference1.ErisimKodClient(basicHttpBinding, new EndpointAddress(ServiceWebUrl));
+                GuncellemeItem = new clsGuncelleme();
+                GuncellemeItem = client.GetProgramGuncelleme(ProgramAd);
+                client.Close();
+                if (GuncellemeItem == null)
+                {
+                    Aciklama.Text = "Servis Bağlantı Hatası.!!!";
+                }
+                else 
+                {
+                    Pb_LinkAc(GuncellemeItem.AciklamaUrl);
+                }
             }
-            else 
+            catch (Exception error)
             {
-                Pb_LinkAc(GuncellemeItem.AciklamaUrl);
+                 GuncellemeItem = null;
+                 MessageBox.Show(error.Message.ToString(), "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
             
         }

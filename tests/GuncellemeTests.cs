@@ -96,6 +96,26 @@ namespace Guncelleme.Tests
             return kosul();
         }
 
+        // Runs the step while closing the "Hata" message box it shows; tells whether one showed.
+        static bool HataKutusu(Action adim)
+        {
+            bool goruldu = false;
+            System.Windows.Forms.Timer zaman = new System.Windows.Forms.Timer { Interval = 100 };
+            zaman.Tick += (s, e) =>
+            {
+                Form kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Hata");
+                if (kutu != null)
+                {
+                    goruldu = true;
+                    kutu.Close();
+                }
+            };
+            zaman.Start();
+            adim();
+            zaman.Dispose();
+            return goruldu;
+        }
+
         string[] Kurulanlar()
         {
             return File.Exists(log) ? File.ReadAllLines(log).OrderBy(s => s).ToArray() : new string[0];
@@ -129,7 +149,12 @@ namespace Guncelleme.Tests
         public void Yukle_KurulumuVeEkGuncellemeyiKaydederVeBirerKezBaslatir()
         {
             FrmMain_Guncelleme frm = Ac("DernekProgram", false);
-            Tikla(frm, "CmdYukle_Click");
+            // A details click while the service is unreachable shows "Hata"; Yükle then asks the service again.
+            FieldInfo servisUrl = typeof(FrmMain_Guncelleme).GetField("ServiceWebUrl", BindingFlags.Instance | BindingFlags.NonPublic);
+            servisUrl.SetValue(frm, "http://127.0.0.1:1/ErisimKod.svc");
+            Assert.True(HataKutusu(() => Tikla(frm, "label1_Click")));
+            servisUrl.SetValue(frm, servis.Adres + "ErisimKod.svc");
+            Assert.False(HataKutusu(() => Tikla(frm, "CmdYukle_Click")));
 
             Assert.Equal("Yüklenen versiyon : 2.4.1", Alan<Label>(frm, "lblVersiyon").Text);
             Assert.Equal(servis.Adres + "Kurulum.exe", Alan<Label>(frm, "GuncellemeLink").Text);
@@ -167,6 +192,11 @@ namespace Guncelleme.Tests
             Assert.Equal("&Tamam", Alan<Button>(frm, "CmdTamam").Text);
             Assert.True(Alan<Button>(frm, "CmdYukle").Enabled);
             Assert.False(Alan<System.Windows.Forms.Timer>(frm, "TimerSonGuncel").Enabled);
+
+            // A setup file that can't be downloaded shows "Hata" and no closing message follows.
+            FrmMain_Guncelleme eksik = Ac("EksikProgram", false);
+            Assert.True(HataKutusu(() => Tikla(eksik, "CmdYukle_Click")));
+            Assert.False(Alan<System.Windows.Forms.Timer>(eksik, "TimerSonGuncel").Enabled);
 
             Tikla(frm, "CmdTamam_Click");
             Assert.True(Bekle(() => Application.OpenForms.Count == 0));
