@@ -61,7 +61,7 @@ namespace Guncelleme
                             if (read == 0)
                             {
                                 progressBar1.Value = progressBar1.Maximum;
-                                lbProgress.Text = (int.Parse(maxLength.ToString()) / 1024) + "/" + (int.Parse(maxLength.ToString()) / 1024).ToString() + " KB";
+                                lbProgress.Text = maxLength / 1024 + "/" + maxLength / 1024 + " KB";
                                 Application.DoEvents();
                                 break;
                             }
@@ -71,7 +71,7 @@ namespace Guncelleme
                             if (progressBar1.Value + read <= progressBar1.Maximum)
                             {
                                 progressBar1.Value += read;
-                                lbProgress.Text = int.Parse(progressBar1.Value.ToString())/1024  + "/" + int.Parse(maxLength.ToString()) / 1024 + " KB";
+                                lbProgress.Text = progressBar1.Value / 1024 + "/" + maxLength / 1024 + " KB";
                                 progressBar1.Refresh();
                                 Application.DoEvents();
                                 if (BlIptal == true)
@@ -89,7 +89,7 @@ namespace Guncelleme
             }
             catch (Exception error)
             {
-                 MessageBox.Show(error.Message.ToString(), "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                 MessageBox.Show(error.Message, "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
             Aciklama.Text = "Yükleniyor...";
         }
@@ -224,7 +224,7 @@ namespace Guncelleme
             catch (Exception error)
             {
                  GuncellemeItem = null;
-                 MessageBox.Show(error.Message.ToString(), "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                 MessageBox.Show(error.Message, "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
         }
 
@@ -406,7 +406,7 @@ namespace Guncelleme
             catch (Exception error)
             {
                  GuncellemeItem = null;
-                 MessageBox.Show(error.Message.ToString(), "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                 MessageBox.Show(error.Message, "Hata", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
             
         }
