@@ -104,7 +104,6 @@ namespace Guncelleme
                     basicHttpBinding.SendTimeout = new TimeSpan(2, 0, 0);
 
                     ServiceReference1.ErisimKodClient client = new ServiceReference1.ErisimKodClient(basicHttpBinding, new EndpointAddress(ServiceWebUrl));
-                    GuncellemeItem = new clsGuncelleme();
                     GuncellemeItem = client.GetProgramGuncelleme(ProgramAd);
                     client.Close();
                     if (GuncellemeItem == null)
@@ -391,7 +390,6 @@ namespace Guncelleme
                 basicHttpBinding.SendTimeout = new TimeSpan(2, 0, 0);
 
                 ServiceReference1.ErisimKodClient client = new ServiceReference1.ErisimKodClient(basicHttpBinding, new EndpointAddress(ServiceWebUrl));
-                GuncellemeItem = new clsGuncelleme();
                 GuncellemeItem = client.GetProgramGuncelleme(ProgramAd);
                 client.Close();
                 if (GuncellemeItem == null)
